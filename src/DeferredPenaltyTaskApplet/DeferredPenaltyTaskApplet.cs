@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Text;
+using System.Web;
 using System.Xml.Serialization;
 
 using Welririx.Core;
@@ -25,7 +26,7 @@ namespace Welririx.Billing
         };
         #endregion
 
-        private const string m_SVPAYMENTARRANGEMENTRUNTASKCONDITION = "PaymentArrangementRunTaskCondition";
+        internal const string m_SVPAYMENTARRANGEMENTRUNTASKCONDITION = "PaymentArrangementRunTaskCondition";
 
         private const string PAGE_DEFERREDPENALTYTASKMANAGER = "DeferredPenaltyTaskManager.ascx";
 
@@ -42,17 +43,21 @@ namespace Welririx.Billing
                 StringWriter writer = new StringWriter(builder);
 
                 Result l_result = Result.Success;
+                xs.Serialize(writer, HttpContext.Current.Session[m_SVPAYMENTARRANGEMENTRUNTASKCONDITION]);
                 return builder.ToString();
             }
             set
             {
                 //load XML serializer objects
                 XmlSerializer xs = new XmlSerializer(typeof(PaymentArrangementReviewTaskCondition));
+                PaymentArrangementReviewTaskCondition l_Condition = new PaymentArrangementReviewTaskCondition();
 
                 if (value.Length > 0)
                 {
                     StringReader reader = new StringReader(value);
+                    l_Condition = (PaymentArrangementReviewTaskCondition)xs.Deserialize(reader);
                 }
+                HttpContext.Current.Session[m_SVPAYMENTARRANGEMENTRUNTASKCONDITION] = l_Condition;
             }
         }
 
@@ -85,8 +90,7 @@ namespace Welririx.Billing
         protected override void CleanUpStateSettings()
         {
             base.CleanUpStateSettings();
-
-
+            HttpContext.Current.Session.Remove(m_SVPAYMENTARRANGEMENTRUNTASKCONDITION);
         }
 
         #region ITaskApplet Members
