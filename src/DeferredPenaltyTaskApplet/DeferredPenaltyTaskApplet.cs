@@ -42,7 +42,6 @@ namespace Welririx.Billing
                 StringBuilder builder = new StringBuilder();
                 StringWriter writer = new StringWriter(builder);
 
-                Result l_result = Result.Success;
                 xs.Serialize(writer, HttpContext.Current.Session[m_SVPAYMENTARRANGEMENTRUNTASKCONDITION]);
                 return builder.ToString();
             }
